@@ -278,10 +278,10 @@ namespace CommonNet
 
                 bool bSeedAvailable = ((input.Length & 0x0002) == 0x0002);
 
-                int seed = bSeedAvailable == false ?
+                int hiSeed = bSeedAvailable == false ?
                                 0 : ((int)input[7]);
 
-                int hiSeed = bSeedAvailable == false ?
+                int seed = bSeedAvailable == false ?
                                 0 : ((int)input[14]);
                 
                 int i;
@@ -295,9 +295,9 @@ namespace CommonNet
                 {
                     for (i = 0; i < count; i++)
                     {
-                        internalKey[i] = (byte)(Key[i] ^ hiSeed);
-                        i++;
                         internalKey[i] = (byte)(Key[i] ^ seed);
+                        i++;
+                        internalKey[i] = (byte)(Key[i] ^ hiSeed);
                     }
                 }
 
@@ -310,9 +310,9 @@ namespace CommonNet
                 {
                     for (i = 0; i < count; i++)
                     {
-                        internalIV[i] = (byte)(IV[i] ^ hiSeed);
-                        i++;
                         internalIV[i] = (byte)(IV[i] ^ seed);
+                        i++;
+                        internalIV[i] = (byte)(IV[i] ^ hiSeed);
                     }
                 }
 
@@ -476,8 +476,8 @@ namespace CommonNet
             
             try
             {
-                int seed = (int)input[7];
-                int hiSeed = (int)input[92];
+                int hiSeed = (int)input[7];
+                int seed = (int)input[92];
 
                 // XOR our seed into the key string, and
                 // use it to initialize the Key array
@@ -486,9 +486,9 @@ namespace CommonNet
                 byte[] internalKey = new byte[count];
                 for (i = 0; i < count; i++)
                 {
-                    internalKey[i] = (byte)(Key[i] ^ hiSeed);
-                    i++;
                     internalKey[i] = (byte)(Key[i] ^ seed);
+                    i++;
+                    internalKey[i] = (byte)(Key[i] ^ hiSeed);
                 }
 
                 byte[] data = internalKey;
@@ -611,8 +611,8 @@ namespace CommonNet
 
             try
             {
-                int seed = (int)input[7];
-                int hiSeed = (int)input[72];
+                int hiSeed = (int)input[7];
+                int seed = (int)input[72];
 
                 // XOR our seed into the key string, and
                 // use it to initialize the Key array
@@ -621,9 +621,9 @@ namespace CommonNet
                 byte[] internalKey = new byte[count];
                 for (i = 0; i < count; i++)
                 {
-                    internalKey[i] = (byte)(Key[i] ^ hiSeed);
-                    i++;
                     internalKey[i] = (byte)(Key[i] ^ seed);
+                    i++;
+                    internalKey[i] = (byte)(Key[i] ^ hiSeed);
                 }
 
                 byte[] data = internalKey;
