@@ -163,7 +163,7 @@ namespace CommonNet
                 Int32 seed = clock.TickCount;
 
                 // We want to use just the lower 16 bits.
-                int hiSeed = ((((int)seed) >> 8) & 0x000000ff);
+                int hiSeed = ((seed >> 8) & 0x000000ff);
                 seed &= 0x000000ff;
                 
                 int i;
@@ -279,10 +279,10 @@ namespace CommonNet
                 bool bSeedAvailable = ((input.Length & 0x0002) == 0x0002);
 
                 int hiSeed = bSeedAvailable == false ?
-                                0 : ((int)input[7]);
+                                0 : input[7];
 
                 int seed = bSeedAvailable == false ?
-                                0 : ((int)input[14]);
+                                0 : input[14];
                 
                 int i;
 
@@ -413,7 +413,7 @@ namespace CommonNet
                 Int32 seed = clock.TickCount;
 
                 // We want to use just the lower 16 bits.
-                int hiSeed = ((((int)seed) >> 8) & 0x000000ff);
+                int hiSeed = ((seed >> 8) & 0x000000ff);
                 seed &= 0x000000ff;
 
                 // XOR our seed into the key string, and
@@ -428,12 +428,10 @@ namespace CommonNet
                     internalKey[i] = (byte)(Key[i] ^ hiSeed);
                 }
 
-                byte[] data = internalKey;
-
                 byte[] dataToProtect = UnicodeEncoding.Unicode.GetBytes(input);
 
                 byte[] tempResult = ProtectedData.Protect(dataToProtect,
-                                    data, DataProtectionScope.LocalMachine);
+                                    internalKey, DataProtectionScope.LocalMachine);
 
                 result = new byte[tempResult.Length + 2];
                 for (i = 0; i < 7; i++)
@@ -476,8 +474,8 @@ namespace CommonNet
             
             try
             {
-                int hiSeed = (int)input[7];
-                int seed = (int)input[92];
+                int hiSeed = input[7];
+                int seed = input[92];
 
                 // XOR our seed into the key string, and
                 // use it to initialize the Key array
@@ -490,8 +488,6 @@ namespace CommonNet
                     i++;
                     internalKey[i] = (byte)(Key[i] ^ hiSeed);
                 }
-
-                byte[] data = internalKey;
 
                 byte[] dataToUnprotect = new byte[input.Length - 2];
                 count = input.Length;
@@ -513,7 +509,7 @@ namespace CommonNet
                 }
 
                 byte[] bytesDecrypted = ProtectedData.Unprotect(
-                        dataToUnprotect, data, DataProtectionScope.LocalMachine);
+                        dataToUnprotect, internalKey, DataProtectionScope.LocalMachine);
 
                 result = UnicodeEncoding.Unicode.GetString(bytesDecrypted);
             }
@@ -548,7 +544,7 @@ namespace CommonNet
                 Int32 seed = clock.TickCount;
 
                 // We want to use just the lower 16 bits.
-                int hiSeed = ((((int)seed) >> 8) & 0x000000ff);
+                int hiSeed = ((seed >> 8) & 0x000000ff);
                 seed &= 0x000000ff;
 
                 // XOR our seed into the key string, and
@@ -563,12 +559,10 @@ namespace CommonNet
                     internalKey[i] = (byte)(Key[i] ^ hiSeed);
                 }
 
-                byte[] data = internalKey;
-
                 byte[] dataToProtect = UnicodeEncoding.Unicode.GetBytes(input);
 
                 byte[] tempResult = ProtectedData.Protect(dataToProtect,
-                                    data, DataProtectionScope.CurrentUser);
+                                    internalKey, DataProtectionScope.CurrentUser);
 
                 result = new byte[tempResult.Length + 2];
                 for (i = 0; i < 7; i++)
@@ -611,8 +605,8 @@ namespace CommonNet
 
             try
             {
-                int hiSeed = (int)input[7];
-                int seed = (int)input[72];
+                int hiSeed = input[7];
+                int seed = input[72];
 
                 // XOR our seed into the key string, and
                 // use it to initialize the Key array
@@ -625,8 +619,6 @@ namespace CommonNet
                     i++;
                     internalKey[i] = (byte)(Key[i] ^ hiSeed);
                 }
-
-                byte[] data = internalKey;
 
                 byte[] dataToUnprotect = new byte[input.Length - 2];
                 count = input.Length;
@@ -648,7 +640,7 @@ namespace CommonNet
                 }
 
                 byte[] bytesDecrypted = ProtectedData.Unprotect(
-                        dataToUnprotect, data, DataProtectionScope.CurrentUser);
+                        dataToUnprotect, internalKey, DataProtectionScope.CurrentUser);
 
                 result = UnicodeEncoding.Unicode.GetString(bytesDecrypted);
             }
@@ -686,9 +678,7 @@ namespace CommonNet
             {
                 if (input[i] > 0x0f)
                 {
-                    int j = input[i];
-                    j >>= 4;
-                    sb.Append((char)('b' + j));
+                    sb.Append((char)('b' + (input[i] >> 4)));
                     sb.Append((char)('d' + (input[i] & 0x0f)));
                 }
                 else
@@ -721,13 +711,13 @@ namespace CommonNet
                 if (input[i] > 'b')
                 {
 
-                    c = input[i++] - (int)('b');
+                    c = input[i++] - 'b';
                     if (i >= length)
                     {
                         break;
                     }
                     c <<= 4;
-                    c |= input[i] - (int)('d');
+                    c |= input[i] - 'd';
 
                     result[j++] = (byte)c;
                 }
@@ -738,7 +728,7 @@ namespace CommonNet
                     {
                         break;
                     }
-                    result[j++] = (byte)(input[i] - (int)('d'));
+                    result[j++] = (byte)(input[i] - 'd');
                 }
             }
 
