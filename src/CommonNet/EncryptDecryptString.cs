@@ -73,9 +73,9 @@ namespace CommonNet
         internal static string LocalMachineDecryptStringToString(
                                             string input)
         {
-             string decryptedValue = "";
+            string decryptedValue = "";
 
-           int inputLength = input.Length;
+            int inputLength = input.Length;
 
             if (inputLength > 0 &&
                 ((inputLength & 1) == 0))
@@ -192,8 +192,8 @@ namespace CommonNet
                     internalIV[i] = (byte)(IV[i] ^ hiSeed);
                 }
 
-                RijndaelManaged desKey = new RijndaelManaged();
-                ICryptoTransform encryptor = desKey.CreateEncryptor(internalKey,
+                RijndaelManaged rijndael = new RijndaelManaged();
+                ICryptoTransform encryptor = rijndael.CreateEncryptor(internalKey,
                                                          internalIV);
                 // Create a crypto memory stream
                 MemoryStream cms = new MemoryStream();
@@ -274,7 +274,7 @@ namespace CommonNet
             bool operationSucceeded = false;
             try
             {
-                RijndaelManaged desKey = new RijndaelManaged();
+                RijndaelManaged rijndael = new RijndaelManaged();
 
                 bool bSeedAvailable = ((input.Length & 0x0002) == 0x0002);
 
@@ -318,9 +318,9 @@ namespace CommonNet
 
                 ICryptoTransform decryptor =
                                  bSeedAvailable
-                                  ? desKey.CreateDecryptor(
+                                  ? rijndael.CreateDecryptor(
                                       internalKey, internalIV )
-                                  : desKey.CreateDecryptor(
+                                  : rijndael.CreateDecryptor(
                                       Key, IV);
                 byte[] inputParam = input;
                 if (bSeedAvailable)
@@ -353,13 +353,13 @@ namespace CommonNet
                 CryptoStream decStream = new CryptoStream(cms, decryptor,
                                                           CryptoStreamMode.Read);
 
-                byte[] DecryptedBytes = new byte[inputParam.Length];
+                byte[] decryptedBytes = new byte[inputParam.Length];
 
                 try
                 {
-                    decStream.Read(DecryptedBytes, 0, DecryptedBytes.Length);
+                    decStream.Read(decryptedBytes, 0, decryptedBytes.Length);
 
-                    result = UnicodeEncoding.Unicode.GetString(DecryptedBytes);
+                    result = UnicodeEncoding.Unicode.GetString(decryptedBytes);
 
                     // there is no notion of unicode '\0' characters that
                     // our rest of our software understands, so take them off
